@@ -1,0 +1,25 @@
+using System.Collections.Concurrent;
+using Ninject;
+
+namespace VirtualPerformer.TestHarness
+{
+    /// <summary>
+    /// Values are implicit and count up from zero, so reordering shifts every later number.
+    /// </summary>
+    enum EControlSection
+    {
+        E_CONTROL_ON_SWITCH,
+        E_CONTROL_SEL_SWITCH,
+        E_CONTROL_SOLO_SWITCH,
+        E_CONTROL_FAT_SWITCH,
+        E_CONTROL_LAYER_SWITCH,
+        E_CONTROL_ALT_SWITCH,
+        E_CONTROL_CLEAR_SWITCH,
+        E_CONTROL_MUTE_SWITCH,
+        E_CONTROL_FOLLOW_SWITCH,
+        E_CONTROL_GLOBAL_SWITCH,
+        E_CONTROL_TOUCH_SCREEN_SWITCH,
+
+        E_CONTROL_INVALID_TYPE
+    };
+}
