@@ -63,7 +63,7 @@ namespace VirtualPerformer.ViewModels
 
                 // Subscribers to the event aggregator receive the new console wrapped in
                 // ClickEventArgs.
-                m_iEvent.Publish(new ClickEventArgs(new CVirtualConsole(m_eConsoleType, eConsoleVariant)));
+                m_iEvent.PublishOnCurrentThreadAsync(new ClickEventArgs(new CVirtualConsole(m_eConsoleType, eConsoleVariant)));
             }
         }
         #endregion

@@ -1085,6 +1085,7 @@ namespace VirtualPerformer.ViewModels
             m_cMasterGrpCntrl = new CMasterGroupViewModel();
             m_cSOLOIndicator = new CSOLOIndicatorsViewModel();
             m_cFaderSection = new CFaderSectionViewModel();
+            m_cControlSection = new CControlFaderViewModel();
             m_cAboutWindowViewModel = new CAboutWindowViewModel(EventLogger.AssemblyTitle, EventLogger.AssemblyCopyrightHolder, EventLogger.AssemblyVersion, EventLogger.DllVersion);
             m_cDocumentationViewModel = new CDocumentationViewModel(EventLogger.AssemblyTitle, m_strDEVELOPER_SETUP_NAME);
 

@@ -169,10 +169,12 @@ namespace VirtualPerformer.ViewModels
             //touch screen RotaryKnob control mouse wheel events
             m_cTouchWindow.RaiseMouseEvent +=
                 new MouseWheelEventHandler(OnMouseWheelEvent);
+            //touch screen window closing saves its state and place
+            m_cTouchWindow.TouchScreen.Closing += (sender, args) => vOnTouchScreenClosed();
 
             //surface main window switch's events
             m_cMENUButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
-            // APPLY gets no handler here. LEX, CUE LIST, STORE, NEXT, RECALL and MENU do.
+            m_cAPPLYButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
             m_cLEXButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
             m_cCueListButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
             m_cStoreButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);

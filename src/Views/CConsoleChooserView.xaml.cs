@@ -1,5 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using VCommonConsoleLib.Common;
+using VirtualPerformer.ViewModels;
 
 namespace VirtualPerformer.Views {
 	/// <summary>
@@ -15,6 +18,20 @@ namespace VirtualPerformer.Views {
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Each image chooses its desk: Performer 1, 2 or 3, from left to right.
+		/// </summary>
+		private void vOnConsoleImageClick(object sender, MouseButtonEventArgs e) {
+			EConsoleVariant eConsoleVariant = EConsoleVariant.E_CONSOLE_VARIANT_SI_PERFORMER_3;
+			if (sender == imageSiCompact16) {
+				eConsoleVariant = EConsoleVariant.E_CONSOLE_VARIANT_SI_PERFORMER_1;
+			}
+			else if (sender == imageSiCompact24) {
+				eConsoleVariant = EConsoleVariant.E_CONSOLE_VARIANT_SI_PERFORMER_2;
+			}
+			((CConsoleChooserViewModel)DataContext).vOnConsoleBtnClick(eConsoleVariant);
+		}
 
 	}
 

@@ -1,5 +1,7 @@
 namespace VirtualPerformer.Views
 {
+    using System.Windows;
+
     using Microsoft.Windows.Controls.Ribbon;
 
     using VCommonConsoleLib.ViewModels;
@@ -7,6 +9,7 @@ namespace VirtualPerformer.Views
     using VirtualUserControlLib.Components;
 
     using VirtualPerformer.Common;
+    using VirtualPerformer.ViewModels;
 
     /// <summary>
     /// Interaction logic for CMainWindowView.xaml.
@@ -25,5 +28,13 @@ namespace VirtualPerformer.Views
             this.InitializeComponent();
         }
         #endregion // Construction Destruction
+
+        /// <summary>
+        /// A ribbon button runs the main window view model's action named by its Tag.
+        /// </summary>
+        private void vOnRibbonClick(object sender, RoutedEventArgs e)
+        {
+            ((CMainWindowViewModel)DataContext).vOnRibbonButton((string)((FrameworkElement)sender).Tag);
+        }
     } // CMainWindowView.xaml
 }

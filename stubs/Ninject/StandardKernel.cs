@@ -1,0 +1,150 @@
+// Stand-in for the Ninject dependency injection container: the kernel that resolves bound and concrete types.
+namespace Ninject
+{
+    #region Using
+
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Reflection;
+
+    using Ninject.Modules;
+    using Ninject.Syntax;
+    #endregion
+
+    /// <summary>
+    /// Resolves instances of requested types.
+    /// </summary>
+    public interface IKernel
+    {
+        /// <summary>
+        /// Returns an instance of T (the first binding of T, or a new T when T is an unbound concrete class).
+        /// </summary>
+        T Get<T>();
+
+        /// <summary>
+        /// Returns an instance of T from the binding of T with the given name.
+        /// </summary>
+        T Get<T>(string strName);
+    }
+
+    /// <summary>
+    /// Kernel that loads modules and creates types through their public constructor with the most parameters.
+    /// </summary>
+    public class StandardKernel : IKernel
+    {
+        #region Fields
+
+        /// <summary>Bindings of all loaded modules, in load order.</summary>
+        private readonly List<CBinding> m_listBindings = new List<CBinding>();
+
+        /// <summary>Types being created right now (to report dependency cycles).</summary>
+        private readonly HashSet<Type> m_hashBuilding = new HashSet<Type>();
+
+        /// <summary>Guards the bindings and singleton instances.</summary>
+        private readonly object m_oLock = new object();
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Loads each module and keeps its bindings.
+        /// </summary>
+        public StandardKernel(params NinjectModule[] modules)
+        {
+            foreach (NinjectModule cModule in modules ?? new NinjectModule[0])
+            {
+                m_listBindings.AddRange(cModule.listLoadBindings());
+            }
+        }
+
+        #endregion
+
+        #region IKernel
+
+        /// <inheritdoc/>
+        public T Get<T>()
+        {
+            return (T)oResolve(typeof(T), null);
+        }
+
+        /// <inheritdoc/>
+        public T Get<T>(string strName)
+        {
+            if (strName == null)
+            {
+                throw new ArgumentNullException(nameof(strName));
+            }
+            return (T)oResolve(typeof(T), strName);
+        }
+
+        #endregion
+
+        #region Resolution
+
+        /// <summary>
+        /// Finds the binding for the type (and name) and returns its instance, or creates an unbound concrete class.
+        /// </summary>
+        private object oResolve(Type typeService, string strName)
+        {
+            if (typeService == typeof(IKernel) || typeService == typeof(StandardKernel))
+            {
+                return this;
+            }
+            lock (m_oLock)
+            {
+                CBinding cBinding = m_listBindings.FirstOrDefault(c => c.m_typeService == typeService
+                    && (strName == null || c.m_strName == strName));
+                if (cBinding == null)
+                {
+                    if (strName == null && typeService.IsClass && !typeService.IsAbstract)
+                    {
+                        return oCreate(typeService);
+                    }
+                    throw new InvalidOperationException("Cannot resolve " + typeService.FullName
+                        + (strName == null ? "" : " named \"" + strName + "\"")
+                        + ": no binding exists and it is not a concrete class.");
+                }
+                if (cBinding.m_bSingleton && cBinding.m_oInstance != null)
+                {
+                    return cBinding.m_oInstance;
+                }
+                object oInstance = oCreate(cBinding.m_typeTarget);
+                if (cBinding.m_bSingleton)
+                {
+                    cBinding.m_oInstance = oInstance;
+                }
+                return oInstance;
+            }
+        }
+
+        /// <summary>
+        /// Creates the type through its public constructor with the most parameters, resolving each parameter.
+        /// </summary>
+        private object oCreate(Type typeTarget)
+        {
+            ConstructorInfo cCtor = typeTarget.GetConstructors()
+                .OrderByDescending(c => c.GetParameters().Length).FirstOrDefault();
+            if (cCtor == null)
+            {
+                throw new InvalidOperationException("Cannot resolve " + typeTarget.FullName + ": it has no public constructor.");
+            }
+            if (!m_hashBuilding.Add(typeTarget))
+            {
+                throw new InvalidOperationException("Cannot resolve " + typeTarget.FullName + ": its constructor needs itself (dependency cycle).");
+            }
+            try
+            {
+                object[] aoArgs = cCtor.GetParameters().Select(p => oResolve(p.ParameterType, null)).ToArray();
+                return cCtor.Invoke(aoArgs);
+            }
+            finally
+            {
+                m_hashBuilding.Remove(typeTarget);
+            }
+        }
+
+        #endregion
+    } // StandardKernel
+} // Ninject
