@@ -462,11 +462,10 @@ namespace VirtualPerformer.ViewModels
         {
             try
             {
-                // Encoders are searched by EncoderTag over the enum values 0 to
-                // EQ_LFSHELFTI_Q_ENCODER. Any encoder whose enum value is above that bound is
-                // never reached from here. A control ID with no match changes nothing and reports
-                // nothing.
-                for (int EncodervalueID = 0; EncodervalueID <= (int)EFatSectEncoder.EQ_LFSHELFTI_Q_ENCODER; EncodervalueID++)
+                // Encoders are searched by EncoderTag over the enum values 0 to OUTPAN_ENCODER,
+                // like GetEncoderSegment and the capture. A control ID with no match changes
+                // nothing and reports nothing.
+                for (int EncodervalueID = 0; EncodervalueID <= (int)EFatSectEncoder.OUTPAN_ENCODER; EncodervalueID++)
                 {
                     if (nControlID == m_RotaryEncoder[(EFatSectEncoder)EncodervalueID].EncoderTag)
                     {

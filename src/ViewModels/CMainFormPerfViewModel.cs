@@ -1729,8 +1729,9 @@ namespace VirtualPerformer.ViewModels
         {
             // Routing relies on the order of EPerformerControlID. Each block is a contiguous range
             // of ids, and the first range that matches wins. Adding an id inside a range sends it
-            // to that range's child, and an id outside every range is ignored.
-            if ((EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_LR <= eControlId) &&
+            // to that range's child, and an id outside every range is ignored. Like SEL and SOLO,
+            // the ON range starts at the first strip.
+            if ((EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_FIRST <= eControlId) &&
                 (EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_SOLO_GROUP >= eControlId))
             {
                 /* Master Channel Gup On Response */
