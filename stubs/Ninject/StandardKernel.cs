@@ -38,12 +38,6 @@ namespace Ninject
         /// <summary>Bindings of all loaded modules, in load order.</summary>
         private readonly List<CBinding> m_listBindings = new List<CBinding>();
 
-        /// <summary>Types being created right now (to report dependency cycles).</summary>
-        private readonly HashSet<Type> m_hashBuilding = new HashSet<Type>();
-
-        /// <summary>Guards the bindings and singleton instances.</summary>
-        private readonly object m_oLock = new object();
-
         #endregion
 
         #region Constructor
@@ -92,31 +86,28 @@ namespace Ninject
             {
                 return this;
             }
-            lock (m_oLock)
+            CBinding cBinding = m_listBindings.FirstOrDefault(c => c.m_typeService == typeService
+                && (strName == null || c.m_strName == strName));
+            if (cBinding == null)
             {
-                CBinding cBinding = m_listBindings.FirstOrDefault(c => c.m_typeService == typeService
-                    && (strName == null || c.m_strName == strName));
-                if (cBinding == null)
+                if (strName == null && typeService.IsClass && !typeService.IsAbstract)
                 {
-                    if (strName == null && typeService.IsClass && !typeService.IsAbstract)
-                    {
-                        return oCreate(typeService);
-                    }
-                    throw new InvalidOperationException("Cannot resolve " + typeService.FullName
-                        + (strName == null ? "" : " named \"" + strName + "\"")
-                        + ": no binding exists and it is not a concrete class.");
+                    return oCreate(typeService);
                 }
-                if (cBinding.m_bSingleton && cBinding.m_oInstance != null)
-                {
-                    return cBinding.m_oInstance;
-                }
-                object oInstance = oCreate(cBinding.m_typeTarget);
-                if (cBinding.m_bSingleton)
-                {
-                    cBinding.m_oInstance = oInstance;
-                }
-                return oInstance;
+                throw new InvalidOperationException("Cannot resolve " + typeService.FullName
+                    + (strName == null ? "" : " named \"" + strName + "\"")
+                    + ": no binding exists and it is not a concrete class.");
             }
+            if (cBinding.m_bSingleton && cBinding.m_oInstance != null)
+            {
+                return cBinding.m_oInstance;
+            }
+            object oInstance = oCreate(cBinding.m_typeTarget);
+            if (cBinding.m_bSingleton)
+            {
+                cBinding.m_oInstance = oInstance;
+            }
+            return oInstance;
         }
 
         /// <summary>
@@ -130,19 +121,8 @@ namespace Ninject
             {
                 throw new InvalidOperationException("Cannot resolve " + typeTarget.FullName + ": it has no public constructor.");
             }
-            if (!m_hashBuilding.Add(typeTarget))
-            {
-                throw new InvalidOperationException("Cannot resolve " + typeTarget.FullName + ": its constructor needs itself (dependency cycle).");
-            }
-            try
-            {
-                object[] aoArgs = cCtor.GetParameters().Select(p => oResolve(p.ParameterType, null)).ToArray();
-                return cCtor.Invoke(aoArgs);
-            }
-            finally
-            {
-                m_hashBuilding.Remove(typeTarget);
-            }
+            object[] aoArgs = cCtor.GetParameters().Select(p => oResolve(p.ParameterType, null)).ToArray();
+            return cCtor.Invoke(aoArgs);
         }
 
         #endregion

@@ -63,6 +63,7 @@ namespace VCommonConsoleLib.Views
 
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Data;
     using System.Windows.Input;
     using System.Windows.Media;
 
@@ -91,12 +92,17 @@ namespace VCommonConsoleLib.Views
         /// </summary>
         public CPanAndZoomViewer()
         {
+            // The scroll bars follow the viewer's own settings: off at full size, so the content gets
+            // the window's size, and on while zoomed in, to pan.
             FrameworkElementFactory cScrollFactory = new FrameworkElementFactory(typeof(ScrollViewer));
-            cScrollFactory.SetValue(ScrollViewer.HorizontalScrollBarVisibilityProperty, ScrollBarVisibility.Auto);
-            cScrollFactory.SetValue(ScrollViewer.VerticalScrollBarVisibilityProperty, ScrollBarVisibility.Auto);
+            cScrollFactory.SetBinding(ScrollViewer.HorizontalScrollBarVisibilityProperty,
+                new Binding { RelativeSource = RelativeSource.TemplatedParent, Path = new PropertyPath(ScrollViewer.HorizontalScrollBarVisibilityProperty) });
+            cScrollFactory.SetBinding(ScrollViewer.VerticalScrollBarVisibilityProperty,
+                new Binding { RelativeSource = RelativeSource.TemplatedParent, Path = new PropertyPath(ScrollViewer.VerticalScrollBarVisibilityProperty) });
             cScrollFactory.SetValue(FocusableProperty, false);
             cScrollFactory.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
             Template = new ControlTemplate(typeof(CPanAndZoomViewer)) { VisualTree = cScrollFactory };
+            vSetScrollBars();
         }
 
         #endregion
@@ -131,6 +137,7 @@ namespace VCommonConsoleLib.Views
                 m_cViewModel.vZoom(e.Delta);
                 m_cScale.ScaleX = m_cViewModel.Zoom;
                 m_cScale.ScaleY = m_cViewModel.Zoom;
+                vSetScrollBars();
                 e.Handled = true;
                 return;
             }
@@ -138,5 +145,15 @@ namespace VCommonConsoleLib.Views
         }
 
         #endregion
+
+        /// <summary>
+        /// Scroll bars only while the content is zoomed in.
+        /// </summary>
+        private void vSetScrollBars()
+        {
+            ScrollBarVisibility eVisibility = (m_cViewModel.Zoom > 1.0) ? ScrollBarVisibility.Auto : ScrollBarVisibility.Disabled;
+            ScrollViewer.SetHorizontalScrollBarVisibility(this, eVisibility);
+            ScrollViewer.SetVerticalScrollBarVisibility(this, eVisibility);
+        }
     } // CPanAndZoomViewer
 } // VCommonConsoleLib.Views
