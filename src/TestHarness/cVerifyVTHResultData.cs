@@ -195,10 +195,12 @@ namespace VirtualPerformer.TestHarness
         public bool CheckControlIsLRMono(int nControlID)
         {
             bool bRetVal = false;
-            // 125 and 126 are also the last two IDs of the ON switch range, so GetSwitchSection
-            // reports them as ON switches.
+            // 125 and 126 (LR and MONO ON) and 157 and 158 (LR and MONO SEL) are also the last two
+            // IDs of the ON and SEL switch ranges, so GetSwitchSection reports them as ON or SEL switches.
             if (125 == nControlID
-                || 126 == nControlID)
+                || 126 == nControlID
+                || 157 == nControlID
+                || 158 == nControlID)
             {
                 bRetVal = true;
             }

@@ -1,4 +1,4 @@
-// Stand-in for the Ninject dependency injection container: the kernel that resolves bound and concrete types.
+// Stand-in for the Ninject dependency injection container: the kernel that resolves bound types.
 namespace Ninject
 {
     #region Using
@@ -7,6 +7,7 @@ namespace Ninject
     using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.ExceptionServices;
 
     using Ninject.Modules;
     using Ninject.Syntax;
@@ -18,7 +19,7 @@ namespace Ninject
     public interface IKernel
     {
         /// <summary>
-        /// Returns an instance of T (the first binding of T, or a new T when T is an unbound concrete class).
+        /// Returns an instance of T from the first binding of T.
         /// </summary>
         T Get<T>();
 
@@ -47,7 +48,7 @@ namespace Ninject
         /// </summary>
         public StandardKernel(params NinjectModule[] modules)
         {
-            foreach (NinjectModule cModule in modules ?? new NinjectModule[0])
+            foreach (NinjectModule cModule in modules)
             {
                 m_listBindings.AddRange(cModule.listLoadBindings());
             }
@@ -66,10 +67,6 @@ namespace Ninject
         /// <inheritdoc/>
         public T Get<T>(string strName)
         {
-            if (strName == null)
-            {
-                throw new ArgumentNullException(nameof(strName));
-            }
             return (T)oResolve(typeof(T), strName);
         }
 
@@ -78,7 +75,7 @@ namespace Ninject
         #region Resolution
 
         /// <summary>
-        /// Finds the binding for the type (and name) and returns its instance, or creates an unbound concrete class.
+        /// Finds the binding for the type (and name) and returns its instance.
         /// </summary>
         private object oResolve(Type typeService, string strName)
         {
@@ -88,16 +85,6 @@ namespace Ninject
             }
             CBinding cBinding = m_listBindings.FirstOrDefault(c => c.m_typeService == typeService
                 && (strName == null || c.m_strName == strName));
-            if (cBinding == null)
-            {
-                if (strName == null && typeService.IsClass && !typeService.IsAbstract)
-                {
-                    return oCreate(typeService);
-                }
-                throw new InvalidOperationException("Cannot resolve " + typeService.FullName
-                    + (strName == null ? "" : " named \"" + strName + "\"")
-                    + ": no binding exists and it is not a concrete class.");
-            }
             if (cBinding.m_bSingleton && cBinding.m_oInstance != null)
             {
                 return cBinding.m_oInstance;
@@ -112,6 +99,7 @@ namespace Ninject
 
         /// <summary>
         /// Creates the type through its public constructor with the most parameters, resolving each parameter.
+        /// What the constructor throws comes out as itself, with its stack, as Ninject gives it.
         /// </summary>
         private object oCreate(Type typeTarget)
         {
@@ -122,7 +110,15 @@ namespace Ninject
                 throw new InvalidOperationException("Cannot resolve " + typeTarget.FullName + ": it has no public constructor.");
             }
             object[] aoArgs = cCtor.GetParameters().Select(p => oResolve(p.ParameterType, null)).ToArray();
-            return cCtor.Invoke(aoArgs);
+            try
+            {
+                return cCtor.Invoke(aoArgs);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
         }
 
         #endregion

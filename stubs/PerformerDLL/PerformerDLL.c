@@ -5,12 +5,13 @@
  * and keeps one console instance in static state: console type and strip count, the callbacks, the
  * touch-screen window handle, one value per control id 0..253, LCD names and colours per strip, and
  * a small table of named state-variable values. Hardware events are answered as a desk would: switch
- * LEDs toggle, faders report level and glow, encoders report ring masks and centre LEDs. Start-up
- * reports the desk's initial state through the registered callbacks. No threads, C library only.
+ * LEDs toggle (MENU, CUE LIST, NEXT, STORE and RECALL stay lit: always available), faders report
+ * level and glow, encoders report ring masks and centre LEDs. Start-up and a reset report the desk's
+ * start state through the registered callbacks. No threads, C library only.
  *
- * Build:
- *   Windows (MSVC):  cl /LD /O2 PerformerDLL.c /Fe:PerformerDLL.dll
- *   Windows (MinGW): gcc -shared -O2 -o PerformerDLL.dll PerformerDLL.c
+ * Build 64-bit, as VirtualPerformer.exe (AnyCPU) runs 64-bit on 64-bit Windows:
+ *   Windows (MSVC, x64 Native Tools prompt): cl /LD /O2 PerformerDLL.c /Fe:PerformerDLL.dll
+ *   Windows (64-bit MinGW-w64, x86_64 gcc):  gcc -shared -O2 -o PerformerDLL.dll PerformerDLL.c
  *   Place PerformerDLL.dll beside VirtualPerformer.exe.
  *   Linux check:     gcc -shared -fPIC -Wall -Wextra -Werror -o libPerformerDLL.so PerformerDLL.c
  */
@@ -25,7 +26,7 @@
 #define CALLCONV
 #endif
 
-/* Callback types (contracts.md); all return void. */
+/* Callback types (src/Models/CPerformerNativeMethods.cs, stubs/VCommonConsoleLib/PerformerApi.cs); all return void. */
 typedef void (CALLCONV *CallbackFnLong)(int nResponseID, unsigned int ulData);
 typedef void (CALLCONV *CallbackFnString)(int nResponseID, const char *strData);
 typedef void (CALLCONV *CallbackFnByte)(int nResponseID, unsigned char byData);
@@ -36,7 +37,7 @@ typedef void (CALLCONV *CallbackFnStatus)(int nResponseID, int nStatus);
 typedef void (CALLCONV *CallbackFnStringEx)(int nResponseID, int nExtended, const char *strData);
 typedef void (CALLCONV *CallbackFnUInt16Ex)(int nResponseID, unsigned short wData, unsigned int ulExtended);
 
-/* Control ids and response ids (contracts.md). */
+/* Control ids and response ids (EPerformerControlID, EPerformerResponseID in stubs/VCommonConsoleLib/PerformerApi.cs). */
 #define CONTROL_COUNT      254
 #define RESP_CONTROL       1024   /* a control's own answer: 1024 + control id */
 #define MAX_STRIPS         30
@@ -105,8 +106,9 @@ static CallbackFnUInt16Ex s_pfnUInt16Ex;
 /* Fat EQ gain encoders and OUT PAN with their centre LED responses. */
 static const int s_anFatCentreEnc[5] = { 43, 46, 49, 52, 56 };
 static const int s_anFatCentreResp[5] = { 65, 66, 67, 68, 69 };
-/* Touch-screen switches lit at start-up: MENU, CUE LIST, NEXT, STORE, RECALL, LEX. */
+/* Touch-screen switches lit at start-up: MENU, CUE LIST, NEXT, STORE, RECALL (always available), LEX. */
 static const int s_anLitAtStart[6] = { 238, 241, 242, 243, 244, 252 };
+#define ALWAYS_LIT_COUNT 5
 static const unsigned char s_abyColorCycle[8] = { 1, 3, 5, 6, 7, 8, 9, 14 };
 
 /* ---- helpers ---- */
@@ -135,7 +137,7 @@ static void vSendRing(int nId, int nValue)
     else if (s_pfnLong) s_pfnLong(RESP_CONTROL + nId, ulMask);
 }
 
-/* LCD string key of strip k (contracts.md). */
+/* LCD string key of strip k (CFaderSectionViewModel's LCD name map). */
 static int nLcdKey(int k)
 {
     if (k < 8) return 9 - k;
@@ -198,15 +200,49 @@ static void vResetState(void)
 
 /* ---- hardware events ---- */
 
+/* A fader's level and glow. */
+static void vSendFader(int nId)
+{
+    int nGlowResp = (nId == FADER_LR) ? 30 : (nId == FADER_MONO) ? 31 : nId - FADER_FIRST;
+    if (s_pfnLevelWord) s_pfnLevelWord(RESP_CONTROL + nId, (unsigned short)s_anControl[nId]);
+    vSendByte(nGlowResp, s_anControl[nId] > 0 ? GLOW_GREEN : 0);
+}
+
+/* Reports the whole desk state, as at start-up. */
+static void vReportState(void)
+{
+    int k;
+    for (k = 0; k < s_nStrips; k++)
+    {
+        if (s_pfnString) s_pfnString(nLcdKey(k), s_aszLcdName[k]);
+        vSendByte(RESP_LCD_COLOR + k, s_abyLcdColor[k]);
+        vSendByte(RESP_METER_COLOR + k, 15);
+        vSendFader(FADER_FIRST + k);
+        vSendEncoderLed(RESP_ENC_LED + k, s_anControl[k] == ENC_CENTRE);
+        vSendRing(k, s_anControl[k]);
+    }
+    vSendFader(FADER_LR);
+    vSendFader(FADER_MONO);
+    for (k = MAX_STRIPS; k <= s_anFatCentreEnc[4]; k++) vSendRing(k, s_anControl[k]);   /* fat encoders */
+    for (k = 0; k < 5; k++)
+        vSendEncoderLed(s_anFatCentreResp[k], s_anControl[s_anFatCentreEnc[k]] == ENC_CENTRE);
+    vSendByte(RESP_HF_SHELF, s_anControl[SW_FAT_EQ]);
+    vSendByte(RESP_LF_SHELF, s_anControl[SW_FAT_EQ]);
+    vSendByte(RESP_ISO, s_anControl[SW_FAT_MONO]);
+    vSendByte(RESP_LCR, s_anControl[SW_FAT_LR]);
+    vSendByte(RESP_STE, s_anControl[SW_FAT_48V]);
+    for (k = 74; k <= 76; k++) vSendByte(k, 0);             /* SIP, PFL, AFL */
+    for (k = SW_FIRST; k < ARROW_NAVIGATION; k++)
+        if (k != SW_DISPLAY_ENCODER) vSendByte(RESP_CONTROL + k, s_anControl[k]);
+}
+
 static void vFaderEvent(int nId, int nData)
 {
     int nLevel = nData - 1024;
-    int nGlowResp = (nId == FADER_LR) ? 30 : (nId == FADER_MONO) ? 31 : nId - FADER_FIRST;
     if (nLevel < 0) nLevel = 0;
     if (nLevel > 1024) nLevel = 1024;
     s_anControl[nId] = nLevel;
-    if (s_pfnLevelWord) s_pfnLevelWord(RESP_CONTROL + nId, (unsigned short)nLevel);
-    vSendByte(nGlowResp, nLevel > 0 ? GLOW_GREEN : 0);
+    vSendFader(nId);
 }
 
 static void vEncoderEvent(int nId, int nDelta)
@@ -227,6 +263,8 @@ static void vSwitchEvent(int nId, int nData)
     int nOn, i, bAnySolo = 0;
     if (nData != 1) return;                 /* release changes nothing */
     nOn = s_anControl[nId] ? 0 : 1;
+    for (i = 0; i < ALWAYS_LIT_COUNT; i++)
+        if (s_anLitAtStart[i] == nId) nOn = 1;
     s_anControl[nId] = nOn;
     vSendByte(RESP_CONTROL + nId, nOn);
     switch (nId)
@@ -278,29 +316,8 @@ PDLL_API unsigned short CALLCONV errWaitForObjectsReady(unsigned long long hCons
 
 PDLL_API unsigned short CALLCONV errResumeConsoleInstanceStartup(unsigned long long hConsoleInstance)
 {
-    int k;
     if (s_hInstance == 0 || hConsoleInstance != s_hInstance) return 1;
-    for (k = 0; k < s_nStrips; k++)
-    {
-        if (s_pfnString) s_pfnString(nLcdKey(k), s_aszLcdName[k]);
-        vSendByte(RESP_LCD_COLOR + k, s_abyLcdColor[k]);
-        vSendByte(RESP_METER_COLOR + k, 15);
-        vSendByte(k, 0);                                    /* fader glow off */
-        vSendEncoderLed(RESP_ENC_LED + k, s_anControl[k] == ENC_CENTRE);
-        vSendRing(k, s_anControl[k]);
-    }
-    vSendByte(30, 0);                                       /* LR and MONO glow */
-    vSendByte(31, 0);
-    for (k = 0; k < 5; k++)
-        vSendEncoderLed(s_anFatCentreResp[k], s_anControl[s_anFatCentreEnc[k]] == ENC_CENTRE);
-    vSendByte(RESP_HF_SHELF, s_anControl[SW_FAT_EQ]);
-    vSendByte(RESP_LF_SHELF, s_anControl[SW_FAT_EQ]);
-    vSendByte(RESP_ISO, s_anControl[SW_FAT_MONO]);
-    vSendByte(RESP_LCR, s_anControl[SW_FAT_LR]);
-    vSendByte(RESP_STE, s_anControl[SW_FAT_48V]);
-    for (k = 74; k <= 76; k++) vSendByte(k, 0);             /* SIP, PFL, AFL */
-    for (k = 0; k < 6; k++) vSendByte(RESP_CONTROL + s_anLitAtStart[k], s_anControl[s_anLitAtStart[k]]);
-    vSendByte(RESP_CONTROL + 239, s_anControl[239]);        /* APPLY */
+    vReportState();
     return 0;
 }
 
@@ -381,9 +398,8 @@ PDLL_API int CALLCONV Export(const char *pszExportFilename)
 PDLL_API int CALLCONV ResetConsole(int nResetScope)
 {
     (void)nResetScope;                      /* one scope: the whole desk */
-    memset(s_anControl, 0, sizeof(s_anControl));
-    memset(s_aValues, 0, sizeof(s_aValues));
-    s_nValues = 0;
+    vResetState();
+    vReportState();
     return 1;
 }
 

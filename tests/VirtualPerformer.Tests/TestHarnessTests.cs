@@ -5,7 +5,7 @@ using Xunit;
 namespace VirtualPerformer.Tests
 {
     /// <summary>
-    /// Job 11: the harness's switch sections and its state captures.
+    /// The harness's switch sections and its state captures.
     /// </summary>
     public class TestHarnessTests
     {
@@ -44,12 +44,14 @@ namespace VirtualPerformer.Tests
         }
 
         [Fact]
-        public void OnlyTheMasterOnSwitchesAreLRMono()
+        public void OnlyTheMasterOnAndSelSwitchesAreLRMono()
         {
             Assert.True(CVerifyVTHResultData.Instance.CheckControlIsLRMono(125));
             Assert.True(CVerifyVTHResultData.Instance.CheckControlIsLRMono(126));
+            Assert.True(CVerifyVTHResultData.Instance.CheckControlIsLRMono(157));
+            Assert.True(CVerifyVTHResultData.Instance.CheckControlIsLRMono(158));
             Assert.False(CVerifyVTHResultData.Instance.CheckControlIsLRMono(124));
-            Assert.False(CVerifyVTHResultData.Instance.CheckControlIsLRMono(157));
+            Assert.False(CVerifyVTHResultData.Instance.CheckControlIsLRMono(156));
         }
 
         [Fact]

@@ -124,7 +124,8 @@ namespace VirtualUserControlLib.ViewModels
 
         /// <summary>
         /// Called by the view on press and release. With Shift held a press is remembered in
-        /// ButtonHeldID and its release is left to the program (sent when Shift is let go).
+        /// ButtonHeldID and its release is left to the program (sent when Shift is let go); the
+        /// release of a switch pressed before Shift went down is sent as usual.
         /// </summary>
         /// <param name="bMouseDown">True on press, false on release.</param>
         public void vOnMouseButton(bool bMouseDown)
@@ -135,6 +136,10 @@ namespace VirtualUserControlLib.ViewModels
                 if (bMouseDown)
                 {
                     m_nButtonHeldID = m_nTag;
+                    vRaiseMouseButton();
+                }
+                else if (m_nButtonHeldID != m_nTag)
+                {
                     vRaiseMouseButton();
                 }
             }
