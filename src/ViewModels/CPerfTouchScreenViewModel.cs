@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -169,8 +170,9 @@ namespace VirtualPerformer.ViewModels
             //touch screen RotaryKnob control mouse wheel events
             m_cTouchWindow.RaiseMouseEvent +=
                 new MouseWheelEventHandler(OnMouseWheelEvent);
-            //touch screen window closing saves its state and place
-            m_cTouchWindow.TouchScreen.Closing += (sender, args) => vOnTouchScreenClosed();
+            //touch screen window closing, and the main window's closing, save its state and place
+            m_cTouchWindow.TouchScreen.Closing += new CancelEventHandler(OnTouchScreenClosingEvnt);
+            CVirtualConsoleInterface.TouchScreenOwner.Closing += new CancelEventHandler(OnTouchScreenOwnerClosingEvnt);
 
             //surface main window switch's events
             m_cMENUButton.RaiseOnMouseButtonEvnt += new EventHandler(OnMainSurfaceBtnEvnt);
@@ -515,6 +517,24 @@ namespace VirtualPerformer.ViewModels
             }
             // Without this call the values above are not persisted beyond this session.
             Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// this function is used to save the touchscreen window state when the user closes it.
+        /// </summary>
+        private void OnTouchScreenClosingEvnt(object sender, CancelEventArgs e)
+        {
+            vOnTouchScreenClosed();
+        }
+
+        /// <summary>
+        /// this function is used to save the touchscreen window state when the main window closes:
+        /// the owned touchscreen window gets no Closing of its own then, and saves only here (once).
+        /// </summary>
+        private void OnTouchScreenOwnerClosingEvnt(object sender, CancelEventArgs e)
+        {
+            m_cTouchWindow.TouchScreen.Closing -= new CancelEventHandler(OnTouchScreenClosingEvnt);
+            vOnTouchScreenClosed();
         }
 
         /// <summary>
