@@ -22,6 +22,11 @@ namespace VirtualPerformer.Models
         /// </summary>
         private const int m_nCONTROL_RESPONSE_BASE = 1024;
 
+        /// <summary>
+        /// Highest control id: the touch-screen arrow navigation.
+        /// </summary>
+        private const int m_nLAST_CONTROL_ID = 253;
+
         #endregion Constants
 
         #region Callbacks
@@ -134,11 +139,6 @@ namespace VirtualPerformer.Models
             }
             return EControlType.E_CONTROL_TYPE_SWITCH;
         }
-
-        /// <summary>
-        /// Highest control id: the touch-screen arrow navigation.
-        /// </summary>
-        private const int m_nLAST_CONTROL_ID = 253;
 
         #endregion Response Mapping
 

@@ -44,7 +44,7 @@ namespace VirtualPerformer.ViewModels
             m_iKernel = iKernel;
             ReportError = new CReportError();
             // Closing the crash report ends the program.
-            ReportError.RaiseCrashCloseEvnt += (sender, args) => Application.Current.Shutdown();
+            ReportError.RaiseCrashCloseEvnt += new CancelEventHandler(OnCrashReportCloseEvnt);
             ConsoleView = m_iKernel.Get<CConsoleChooserViewModel>("Performer Console");
             iEvent.SubscribeOnPublishedThread(this);
         }
@@ -162,6 +162,14 @@ namespace VirtualPerformer.ViewModels
                     vSendSurfaceSwitch(EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_DISPLAY_MENU);
                     break;
             }
+        }
+
+        /// <summary>
+        /// The crash report was closed: the program ends.
+        /// </summary>
+        private void OnCrashReportCloseEvnt(object sender, CancelEventArgs e)
+        {
+            Application.Current.Shutdown();
         }
 
         #endregion Event Handlers

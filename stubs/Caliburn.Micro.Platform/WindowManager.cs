@@ -25,14 +25,10 @@ namespace Caliburn.Micro
     public class WindowManager : IWindowManager
     {
         /// <summary>
-        /// Creates the view, sets its DataContext to the model and shows it (wrapped in a new window when it is not one).
+        /// Creates the view (a window), sets its DataContext to the model and shows it.
         /// </summary>
         public void ShowWindow(object rootModel)
         {
-            if (rootModel == null)
-            {
-                throw new ArgumentNullException(nameof(rootModel));
-            }
             Type typeModel = rootModel.GetType();
             string strViewName = typeModel.FullName.Replace(".ViewModels.", ".Views.");
             if (strViewName.EndsWith("ViewModel", StringComparison.Ordinal))
@@ -45,17 +41,8 @@ namespace Caliburn.Micro
                 throw new InvalidOperationException("No view " + strViewName + " found for the model " + typeModel.FullName + ".");
             }
 
-            object oView = Activator.CreateInstance(typeView);
-            FrameworkElement cView = oView as FrameworkElement;
-            if (cView != null)
-            {
-                cView.DataContext = rootModel;
-            }
-            Window cWindow = oView as Window;
-            if (cWindow == null)
-            {
-                cWindow = new Window { Content = oView, Title = typeModel.Name, DataContext = rootModel };
-            }
+            Window cWindow = (Window)Activator.CreateInstance(typeView);
+            cWindow.DataContext = rootModel;
             cWindow.Show();
         }
     } // WindowManager

@@ -12,7 +12,7 @@ using Xunit;
 namespace VirtualPerformer.Tests
 {
     /// <summary>
-    /// Job 2: choosing a desk on the console chooser publishes the chosen console.
+    /// Choosing a desk on the console chooser publishes the chosen console.
     /// </summary>
     public class ConsoleChooserTests : IHandle<ClickEventArgs>
     {

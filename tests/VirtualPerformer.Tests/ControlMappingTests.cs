@@ -5,7 +5,7 @@ using Xunit;
 namespace VirtualPerformer.Tests
 {
     /// <summary>
-    /// Job 12: the harness's control mapping, reached the way a harness reaches it.
+    /// The harness's control mapping, reached the way a harness reaches it.
     /// </summary>
     public class ControlMappingTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace VirtualPerformer.Tests
 {
     /// <summary>
-    /// Job 6: the engine link tells the desk which control and control type each answer belongs to,
+    /// The engine link tells the desk which control and control type each answer belongs to,
     /// so vUpdatePerformerFormElement routes it to the section that owns the control.
     /// </summary>
     public class PerformerInteropTests

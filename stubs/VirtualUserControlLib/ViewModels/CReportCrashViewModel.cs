@@ -23,7 +23,6 @@ namespace VirtualUserControlLib.ViewModels
         #endregion
 
         #region Variables
-        private readonly Window m_wndOwner;
         private readonly string m_strTitle;
         private CReportCrashView m_wndCrashReport;
         private string m_strOSVersion = string.Empty;
@@ -41,11 +40,10 @@ namespace VirtualUserControlLib.ViewModels
         /// <summary>
         /// Builds the model; the window is made on first use.
         /// </summary>
-        /// <param name="wndOwner">Owner of the crash window, or null.</param>
+        /// <param name="wndOwner">Owner of the crash window; the program passes null (no owner).</param>
         /// <param name="strTitle">Window title, or null for "Crash report".</param>
         public CReportCrashViewModel(Window wndOwner, string strTitle)
         {
-            m_wndOwner = wndOwner;
             m_strTitle = (null != strTitle) ? strTitle : "Crash report";
         }
         #endregion
@@ -89,10 +87,6 @@ namespace VirtualUserControlLib.ViewModels
                 {
                     m_wndCrashReport = new CReportCrashView();
                     m_wndCrashReport.DataContext = this;
-                    if (null != m_wndOwner)
-                    {
-                        m_wndCrashReport.Owner = m_wndOwner;
-                    }
                     m_wndCrashReport.Closed += OnCrashReportClosed;
                 }
                 return m_wndCrashReport;
