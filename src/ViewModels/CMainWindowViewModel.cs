@@ -186,7 +186,7 @@ namespace VirtualPerformer.ViewModels
         }
 
         /// <summary>
-        /// Puts the touch screen window where it was last closed and shows it if it was visible then;
+        /// Puts the touch screen window where it was left last time (hidden or at exit) and shows it if it was visible then;
         /// a hidden one appears with the first surface button press.
         /// </summary>
         private void vRestoreTouchScreen()
