@@ -14,13 +14,13 @@ namespace VirtualPerformer.Common
         /// <summary>
         /// Path constant for app exe
         /// </summary>
-        private const string m_str_APPLICATION_FILE_PATH = @"\VirtualPerformer.exe";
+        private const string m_str_APPLICATION_FILE_PATH = "VirtualPerformer.exe";
         /// <summary>
         /// Path constants for dll
         /// Uses this constant because browsing at run-time
         /// is not possible for a removed path.
         /// </summary>
-        private const string m_str_DLL_FILE_PATH = @"\PerformerDLL.dll";
+        private const string m_str_DLL_FILE_PATH = "PerformerDLL.dll";
         /// <summary>
         /// private string to store Assembly Version
         /// </summary>
@@ -40,19 +40,20 @@ namespace VirtualPerformer.Common
         [System.Security.Permissions.EnvironmentPermission(System.Security.Permissions.SecurityAction.LinkDemand, Unrestricted = true)]
         private static void GetCompVersion(EComponent EComponentType)
         {
-            // Paths are built from Environment.CurrentDirectory, so the files must be there.
-            // GetVersionInfo throws FileNotFoundException when a file is absent.
+            // Paths are built from the folder of the program's own file, whatever the current
+            // directory. GetVersionInfo throws FileNotFoundException when a file is absent.
+            string strInstallFolder = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             switch (EComponentType)
             {
                 case EComponent.VirtualSi:
-                    FileVersionInfo appfileVersionInfo = FileVersionInfo.GetVersionInfo(System.Environment.CurrentDirectory + m_str_APPLICATION_FILE_PATH);
+                    FileVersionInfo appfileVersionInfo = FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(strInstallFolder, m_str_APPLICATION_FILE_PATH));
                     // FileVersion is null when the file has no version resource. Format then
                     // yields an empty string.
                     m_strAssemblyFileVersion = string.Format("{0}", appfileVersionInfo.FileVersion);
                     break;
 
                 case EComponent.PerformerDLL:
-                    FileVersionInfo dllfileVersionInfo = FileVersionInfo.GetVersionInfo(System.Environment.CurrentDirectory + m_str_DLL_FILE_PATH);
+                    FileVersionInfo dllfileVersionInfo = FileVersionInfo.GetVersionInfo(System.IO.Path.Combine(strInstallFolder, m_str_DLL_FILE_PATH));
                     m_strDllFileVersion =
                     string.Format("{0} : Ver. {1}.{2}.{3}",
                         dllfileVersionInfo.ProductName, dllfileVersionInfo.FileMajorPart, dllfileVersionInfo.FileMinorPart, dllfileVersionInfo.FileBuildPart);
