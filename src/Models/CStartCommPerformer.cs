@@ -34,8 +34,13 @@ namespace VirtualPerformer.Models
                     if (nErrcode == 0)
                     {
                         // The new instance is set as current before any callbacks or setup calls
-                        // use it.
+                        // use it. Each later step runs only while the steps before it returned 0,
+                        // so the first error code is the one returned.
                         nErrcode = CPerformerNativeMethods.vSetConsoleInstance(hInstance);
+                        if (nErrcode != 0)
+                        {
+                            return nErrcode;
+                        }
                         // The objects passed as callbacks must stay referenced for as long as the
                         // native engine may call them. If they are delegates, the garbage
                         // collector must not reclaim them.
@@ -58,10 +63,10 @@ namespace VirtualPerformer.Models
                         // The steps run in this order: touch-screen host, setup, wait, resume,
                         // then a second wait until the resumed objects are ready.
                         nErrcode = CPerformerNativeMethods.SetupTouchscreen(nptrPopup);
-                        nErrcode = CPerformerNativeMethods.SetupVirtualConsoleInstance(hInstance);
-                        nErrcode = CPerformerNativeMethods.errWaitForObjectsReady(hInstance);
-                        nErrcode = CPerformerNativeMethods.errResumeConsoleInstanceStartup(hInstance);
-                        nErrcode = CPerformerNativeMethods.errWaitForObjectsReady(hInstance);
+                        if (nErrcode == 0) nErrcode = CPerformerNativeMethods.SetupVirtualConsoleInstance(hInstance);
+                        if (nErrcode == 0) nErrcode = CPerformerNativeMethods.errWaitForObjectsReady(hInstance);
+                        if (nErrcode == 0) nErrcode = CPerformerNativeMethods.errResumeConsoleInstanceStartup(hInstance);
+                        if (nErrcode == 0) nErrcode = CPerformerNativeMethods.errWaitForObjectsReady(hInstance);
                     }
                 }
             }
