@@ -144,10 +144,9 @@ namespace VirtualPerformer.Models
         /// <param name="strNewValue">The new value for the state variable.</param>
         public void SendStringInner(String strObjectName, String strInnerObjectName, int nDestSV, String strNewValue)
         {
-            bool bExecuted = false;
             try
             {
-                bExecuted = CPerformerNativeMethods.SendStringInner(strObjectName, strInnerObjectName, nDestSV, strNewValue);
+                CPerformerNativeMethods.SendStringInner(strObjectName, strInnerObjectName, nDestSV, strNewValue);
             }
             catch (Exception eHandle)
             {
@@ -168,10 +167,9 @@ namespace VirtualPerformer.Models
         /// <param name="nExtendedValue">The extended value for the state variable.</param>
         public void SendUWordInner(String strObjectName, String strInnerObjectName, int nDestSV, UInt16 nNewValue, UInt32 nExtendedValue)
         {
-            bool bExecuted = false;
             try
             {
-                bExecuted = CPerformerNativeMethods.SendUWordInner(strObjectName, strInnerObjectName, nDestSV, nNewValue, nExtendedValue);
+                CPerformerNativeMethods.SendUWordInner(strObjectName, strInnerObjectName, nDestSV, nNewValue, nExtendedValue);
             }
             catch (Exception eHandle)
             {

@@ -137,7 +137,7 @@ namespace VirtualPerformer.ViewModels
                 // neighbouring strips alternate.
                 Color color = (nLoopCnt % 2 == 0 ? c1 : c2);
                 CFaderStripViewModel cStripObj = new CFaderStripViewModel(
-                                                    Convert.ToString("FaderStrip" + (nLoopCnt + 1)),
+                                                    "FaderStrip" + (nLoopCnt + 1),
                                                     63 + nLoopCnt, 95 + nLoopCnt, 127 + nLoopCnt, 159 + nLoopCnt,
                                                     nLoopCnt, (nLoopCnt + 1),
                                                     ControlColorProperty.m_stfad_style,
@@ -389,7 +389,7 @@ namespace VirtualPerformer.ViewModels
             {
                 if (nControlID == cStrip.ChannelFaderRotary.EncoderTag)
                 {
-                    bReturnVal = (cStrip.ChannelFaderRotary.DefaultLEDFill != cStrip.ChannelFaderRotary.RotaryLED[nEncoderSegment - 1].LEDFillColor) ? true : false;
+                    bReturnVal = (cStrip.ChannelFaderRotary.DefaultLEDFill != cStrip.ChannelFaderRotary.RotaryLED[nEncoderSegment - 1].LEDFillColor);
                     break;
                 }
             }

@@ -1071,7 +1071,7 @@ namespace VirtualPerformer.ViewModels
             vConfigureLCDDispColorProperty();
 
             //Initialise scrolling functionality to false for Performer 1
-            ScrollEnabled = (CVirtualConsoleInterface.eConsoleType == EConsoleType.E_CONSOLE_TYPE_SI_PERFORMER_1) ? false : true;
+            ScrollEnabled = (CVirtualConsoleInterface.eConsoleType != EConsoleType.E_CONSOLE_TYPE_SI_PERFORMER_1);
 
             /* Create viewmodel instance for the Touchscreen display */
             m_cTouchScreen = new CPerfTouchScreenViewModel();     
@@ -1365,7 +1365,7 @@ namespace VirtualPerformer.ViewModels
                     if(iStartComm is CStartCommPerformer)
                     {
                         //Create Performer console instance
-                        m_uResult = (UInt16)iStartComm.CreateVirtualConsoleInstance(ref m_hConsoleInstance, (int)CVirtualConsoleInterface.eConsoleType,
+                        m_uResult = iStartComm.CreateVirtualConsoleInstance(ref m_hConsoleInstance, (int)CVirtualConsoleInterface.eConsoleType,
                                                                                     CVirtualConsoleInterface.TouchPanel.Handle);
                         // The flag is set only after the create call returns without throwing. If
                         // the call throws, the flag stays false and the ribbon is not enabled.
@@ -2003,9 +2003,7 @@ namespace VirtualPerformer.ViewModels
         private SolidColorBrush GetDisplayLed(Int32 nResponseID)
         {
             // Display LEDs are read only from the SOLO indicator view model.
-            SolidColorBrush scbColorOnSwitch = ControlColorProperty.m_scbColor_OFF;
-            scbColorOnSwitch = m_cSOLOIndicator.GetLedStatus(nResponseID);
-            return scbColorOnSwitch;
+            return m_cSOLOIndicator.GetLedStatus(nResponseID);
         }
 
         /// <summary>

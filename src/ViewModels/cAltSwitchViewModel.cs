@@ -62,8 +62,7 @@ namespace VirtualPerformer.ViewModels
         {
             // Defaults to the OFF brush, so any control ID other than this switch's tag reads as
             // OFF rather than null.
-            SolidColorBrush scbAltColor = null;
-            scbAltColor = ControlColorProperty.m_scbColor_OFF;
+            SolidColorBrush scbAltColor = ControlColorProperty.m_scbColor_OFF;
 
             if (nControlID == m_cAltSwitch.ButtonTag)
             {
