@@ -54,39 +54,39 @@ namespace VirtualPerformer.Common
         }
 
         // Returns the color string from the Brush Color passed.
-        public static String GetColorString(SolidColorBrush dbColorInfo)
+        public static String GetColorString(SolidColorBrush scbColorInfo)
         {
             // This is a reference comparison as well, so SolidColorBrush inputs must be the shared
             // m_scbColor instances.
-            if (ControlColorProperty.m_scbColor_GREEN == dbColorInfo)
+            if (ControlColorProperty.m_scbColor_GREEN == scbColorInfo)
             {
                 return "GREEN";
             }
-            else if (ControlColorProperty.m_scbColor_BLUE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_BLUE == scbColorInfo)
             {
                 return "BLUE";
             }
-            else if (ControlColorProperty.m_scbColor_ORANGE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_ORANGE == scbColorInfo)
             {
                 return "ORANGE";
             }
-            else if (ControlColorProperty.m_scbColor_PURPLE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_PURPLE == scbColorInfo)
             {
                 return "PURPLE";
             }
-            else if (ControlColorProperty.m_scbColor_RED == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_RED == scbColorInfo)
             {
                 return "RED";
             }
-            else if (ControlColorProperty.m_scbColor_WHITE == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_WHITE == scbColorInfo)
             {
                 return "WHITE";
             }
-            else if (ControlColorProperty.m_scbColor_YELLOW == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_YELLOW == scbColorInfo)
             {
                 return "YELLOW";
             }
-            else if (ControlColorProperty.m_scbColor_OFF == dbColorInfo)
+            else if (ControlColorProperty.m_scbColor_OFF == scbColorInfo)
             {
                 return "OFF";
             }

@@ -123,16 +123,16 @@ namespace VirtualPerformer.Models
         public DBErrcode ExportShow(String strShowFilename)
         {
             // If the export throws, the enum value 0 is returned.
-            DBErrcode UpdateCompleted = 0;
+            DBErrcode eErrcode = 0;
             try
             {
-                UpdateCompleted = CPerformerNativeMethods.Export(strShowFilename);
+                eErrcode = CPerformerNativeMethods.Export(strShowFilename);
             }
             catch (Exception exceptionObj)
             {
                 CVirtualConsoleInterface.MainWindow.ReportError.vReportError(exceptionObj);
             }
-            return UpdateCompleted;
+            return eErrcode;
         }
 
         /// <summary>

@@ -40,12 +40,12 @@ namespace VirtualPerformer.TestHarness
             // Stores 15 flags: 0 where the LED fill is the same object as scbDefaultFill,
             // otherwise 1. For example, only LED 0 differing gives {1,0,...,0}. RotaryLED needs at
             // least 15 elements. == compares brush references, not colours.
-            int[] nArray = new int[15];
+            int[] nSegmentStatus = new int[15];
             for (int nCount = 0; nCount < 15; ++nCount)
             {
-                nArray[nCount] = (scbDefaultFill == RotaryLED[nCount].LEDFillColor) ? 0 : 1;
+                nSegmentStatus[nCount] = (scbDefaultFill == RotaryLED[nCount].LEDFillColor) ? 0 : 1;
             }
-            dictCapture[nControlID] = nArray;
+            dictCapture[nControlID] = nSegmentStatus;
         }
         /// <summary>
         /// Returns the component instance

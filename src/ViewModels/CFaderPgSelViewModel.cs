@@ -62,10 +62,10 @@ namespace VirtualPerformer.ViewModels
                 // reports it.
                 for (int nIndex = 0; nIndex <= (int)EFaderSwitchIndex.FadersGeqHi; ++nIndex)
                 {
-                    EFaderSwitchIndex eFaderSwitchEmenIndex = (EFaderSwitchIndex)nIndex;
+                    EFaderSwitchIndex eSwitchIndex = (EFaderSwitchIndex)nIndex;
                     if (nControlID == m_FaderLayerSwitch[(EFaderSwitchIndex)nIndex].ButtonTag)
                     {
-                        m_FaderLayerSwitch[eFaderSwitchEmenIndex].vUpdateElement(nColorIndex);
+                        m_FaderLayerSwitch[eSwitchIndex].vUpdateElement(nColorIndex);
                         break;
                     }
 

@@ -127,15 +127,15 @@ namespace VirtualPerformer.ViewModels
             FaderLists = new List<CFaderStripViewModel>();
 
             FaderLists.Clear();
-            Color c1 = Color.FromRgb(51, 51, 51);
-            Color c2 = Colors.Black;
+            Color colorEvenStrip = Color.FromRgb(51, 51, 51);
+            Color colorOddStrip = Colors.Black;
             // Each strip gets four control IDs spaced 32 apart. Strip 0 gets 63, 95, 127 and 159;
             // strip 1 gets 64, 96, 128 and 160. Its name is 1-based, so index 0 is "FaderStrip1".
             for (; nLoopCnt < CVirtualConsoleInterface.LayerFaderCount; ++nLoopCnt)
             {
                 // Even-index strips get a dark grey background and odd ones get black, so
                 // neighbouring strips alternate.
-                Color color = (nLoopCnt % 2 == 0 ? c1 : c2);
+                Color color = (nLoopCnt % 2 == 0 ? colorEvenStrip : colorOddStrip);
                 CFaderStripViewModel cStripObj = new CFaderStripViewModel(
                                                     "FaderStrip" + (nLoopCnt + 1),
                                                     63 + nLoopCnt, 95 + nLoopCnt, 127 + nLoopCnt, 159 + nLoopCnt,
@@ -347,16 +347,16 @@ namespace VirtualPerformer.ViewModels
         /// </summary>
         public System.Windows.Media.DrawingBrush GetFaderGlow(Int32 nControlID)
         {
-            DrawingBrush nBackGround = ControlColorProperty.m_dbfad_OFF;
+            DrawingBrush dbFaderGlow = ControlColorProperty.m_dbfad_OFF;
             foreach (var cStrip in FaderLists)
             {
                 if (nControlID == cStrip.ChannelFader.FaderTag)
                 {
-                    nBackGround = cStrip.ChannelFader.FaderBackGround;
+                    dbFaderGlow = cStrip.ChannelFader.FaderBackGround;
                     break;
                 }
             }
-            return nBackGround;
+            return dbFaderGlow;
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace VirtualPerformer.ViewModels
         private BitmapImage[] m_LFShelfImageCollection;
         private BitmapImage[] m_IsoImageCollection;
         private BitmapImage[] m_LCRImageCollection;
-        private BitmapImage[] m_SteImageSourceColloection;
+        private BitmapImage[] m_SteImageCollection;
         private BitmapImage m_imgIsoImage;
         private BitmapImage m_imgLCRImage;
         private BitmapImage m_imgSteImageSource;
@@ -66,7 +66,7 @@ namespace VirtualPerformer.ViewModels
             // methods index these arrays directly with device data.
             m_HFShelfImageCollection = new BitmapImage[2];
             m_LFShelfImageCollection = new BitmapImage[2];
-            m_SteImageSourceColloection = new BitmapImage[2];
+            m_SteImageCollection = new BitmapImage[2];
 
             // UriSource must be set between BeginInit and EndInit. The pack URI refers to a
             // resource compiled into the VirtualPerformer assembly.
@@ -120,18 +120,18 @@ namespace VirtualPerformer.ViewModels
             m_imgIsoImage = m_IsoImageCollection[0];
             m_imgLCRImage = m_LCRImageCollection[0];
 
-            m_SteImageSourceColloection[0] = new BitmapImage();
-            m_SteImageSourceColloection[0].BeginInit();
-            m_SteImageSourceColloection[0].UriSource = new Uri("/VirtualPerformer;component/Images/STEOff.png", UriKind.Relative);
-            m_SteImageSourceColloection[0].EndInit();
+            m_SteImageCollection[0] = new BitmapImage();
+            m_SteImageCollection[0].BeginInit();
+            m_SteImageCollection[0].UriSource = new Uri("/VirtualPerformer;component/Images/STEOff.png", UriKind.Relative);
+            m_SteImageCollection[0].EndInit();
 
 
-            m_SteImageSourceColloection[1] = new BitmapImage();
-            m_SteImageSourceColloection[1].BeginInit();
-            m_SteImageSourceColloection[1].UriSource = new Uri("/VirtualPerformer;component/Images/STEOn.png", UriKind.Relative);
-            m_SteImageSourceColloection[1].EndInit();
+            m_SteImageCollection[1] = new BitmapImage();
+            m_SteImageCollection[1].BeginInit();
+            m_SteImageCollection[1].UriSource = new Uri("/VirtualPerformer;component/Images/STEOn.png", UriKind.Relative);
+            m_SteImageCollection[1].EndInit();
 
-            m_imgSteImageSource = m_SteImageSourceColloection[0];
+            m_imgSteImageSource = m_SteImageCollection[0];
 
         }
 
@@ -423,7 +423,7 @@ namespace VirtualPerformer.ViewModels
         public void vUpdateSTEIndicator(byte nData)
         {
             // nData 0 shows the STE off image and 1 the on image.
-            STEImageSource = m_SteImageSourceColloection[nData];
+            STEImageSource = m_SteImageCollection[nData];
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ namespace VirtualPerformer.ViewModels
         /// </summary>
          public bool GetEncoderSegment(int nControlID, int nEncoderSegment)
         {
-            bool nsegmentLedCheck = false;
+            bool bSegmentLit = false;
             // This walks the enum values up to OUTPAN_ENCODER, with the same no-gap rule as the
             // update loops. There is no catch here, so a missing key or a bad segment index throws
             // to the automation caller.
@@ -500,18 +500,18 @@ namespace VirtualPerformer.ViewModels
                     // segment of 0, or one past the ring's length, throws.
                     if (m_RotaryEncoder[(EFatSectEncoder)EncodervalueID].DefaultLEDFill == m_RotaryEncoder[(EFatSectEncoder)EncodervalueID].RotaryLED[nEncoderSegment -1].LEDFillColor)
                     {
-                        nsegmentLedCheck = false;
+                        bSegmentLit = false;
                     }
                     else
                     {
-                        nsegmentLedCheck = true;
+                        bSegmentLit = true;
                     }
                     break;
                 }
             }
             // This is false both for an unlit segment and for a control ID that matches no
             // encoder.
-            return nsegmentLedCheck;
+            return bSegmentLit;
         }
 
 
@@ -521,17 +521,17 @@ namespace VirtualPerformer.ViewModels
          public SolidColorBrush GetFatSwitchLed(int nControlID)
         {
             // The OFF brush is returned when no switch has this control ID.
-            SolidColorBrush eGetColor = ControlColorProperty.m_scbColor_OFF;
+            SolidColorBrush scbLedStatus = ControlColorProperty.m_scbColor_OFF;
             for (int nSwitchId = 0; nSwitchId <= (int)EFatSectSwitchIndex.OUTMONO_SWITCH; nSwitchId++)
             {
-                EFatSectSwitchIndex LEDColor = (EFatSectSwitchIndex)nSwitchId ;
+                EFatSectSwitchIndex eSwitchIndex = (EFatSectSwitchIndex)nSwitchId ;
                 if (nControlID == m_FatChannelSwitch[(EFatSectSwitchIndex)nSwitchId].ButtonTag)
                 {
-                    eGetColor = m_FatChannelSwitch[LEDColor].ButtonBackGround;
+                    scbLedStatus = m_FatChannelSwitch[eSwitchIndex].ButtonBackGround;
                     break;
                 }
             }
-            return eGetColor;
+            return scbLedStatus;
         }
        #endregion
 
@@ -555,9 +555,9 @@ namespace VirtualPerformer.ViewModels
         {
             // This captures every encoder from enum value 0 up to OUTPAN_ENCODER, keyed by
             // EncoderTag. The default fill is passed along with the LED ring.
-            for (int nFatEncoderGainID = 0; nFatEncoderGainID <= (int)EFatSectEncoder.OUTPAN_ENCODER; nFatEncoderGainID++)
+            for (int nEncoderID = 0; nEncoderID <= (int)EFatSectEncoder.OUTPAN_ENCODER; nEncoderID++)
             {
-                m_cCaptureState.vCaptureState(DictEncoderSegmentStatus, m_RotaryEncoder[(EFatSectEncoder)nFatEncoderGainID].EncoderTag, m_RotaryEncoder[(EFatSectEncoder)nFatEncoderGainID].DefaultLEDFill, m_RotaryEncoder[(EFatSectEncoder)nFatEncoderGainID].RotaryLED);
+                m_cCaptureState.vCaptureState(DictEncoderSegmentStatus, m_RotaryEncoder[(EFatSectEncoder)nEncoderID].EncoderTag, m_RotaryEncoder[(EFatSectEncoder)nEncoderID].DefaultLEDFill, m_RotaryEncoder[(EFatSectEncoder)nEncoderID].RotaryLED);
             }
         }
         #endregion

@@ -131,35 +131,35 @@ namespace VirtualPerformer.ViewModels
             // All five adjusters share the same three handlers. The handlers tell them apart by
             // the sender's IsTouchScreenAdjuster and RotaryAdjusterTag.
             m_cTouchWindow.RotaryKnob.RaiseRotaryMouseDownUPEvent +=
-                new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+                new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.RotaryKnob.RaiseRotaryMouseMoveEvent +=
                 new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             //touch screen LEX adjuster-1 rotary control events
             m_cTouchWindow.AdjusterLEX1.RaiseRotaryAdjusterDoubleClickEvent +=
                 new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
             m_cTouchWindow.AdjusterLEX1.RaiseRotaryMouseDownUPEvent +=
-                new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+                new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX1.RaiseRotaryMouseMoveEvent +=
                 new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             //touch screen LEX adjuster-2 rotary control events
             m_cTouchWindow.AdjusterLEX2.RaiseRotaryAdjusterDoubleClickEvent +=
                 new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
             m_cTouchWindow.AdjusterLEX2.RaiseRotaryMouseDownUPEvent +=
-                new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+                new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX2.RaiseRotaryMouseMoveEvent +=
                  new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             //touch screen LEX adjuster-3 rotary control events
             m_cTouchWindow.AdjusterLEX3.RaiseRotaryAdjusterDoubleClickEvent +=
                 new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
             m_cTouchWindow.AdjusterLEX3.RaiseRotaryMouseDownUPEvent +=
-                new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+                new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX3.RaiseRotaryMouseMoveEvent +=
                  new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             //touch screen LEX adjuster-4 rotary control events
             m_cTouchWindow.AdjusterLEX4.RaiseRotaryAdjusterDoubleClickEvent +=
                 new EventHandler(OnRotaryAdjusterDoubleClickEvnt);
             m_cTouchWindow.AdjusterLEX4.RaiseRotaryMouseDownUPEvent +=
-                new EventHandler(OnRotaryAjusterMouseDownUpEvnt);
+                new EventHandler(OnRotaryAdjusterMouseDownUpEvnt);
             m_cTouchWindow.AdjusterLEX4.RaiseRotaryMouseMoveEvent +=
                  new EventHandler(OnRotaryAdjusterMouseMoveEvnt);
             m_cTouchWindow.RaiseTouchControlEvent +=
@@ -364,7 +364,7 @@ namespace VirtualPerformer.ViewModels
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void OnRotaryAjusterMouseDownUpEvnt(object sender, EventArgs e)
+        public void OnRotaryAdjusterMouseDownUpEvnt(object sender, EventArgs e)
         {
             try
             {

@@ -42,20 +42,20 @@ namespace VirtualPerformer.ViewModels
                                    EventLogger.AssemblyProduct, 
                                    EventLogger.AssemblyVersion);
 
-                // Closing the crash report window is routed to vMainWindowClosing, which raises
+                // Closing the crash report window is routed to vCrashReportClosing, which raises
                 // RaiseCrashCloseEvnt so subscribers can shut the application down.
-                m_cCrashReport.RaiseCloseEvent += vMainWindowClosing;
+                m_cCrashReport.RaiseCloseEvent += vCrashReportClosing;
             }
         }
         #endregion
 
         #region Methods
         /// <summary>
-        /// Mainwindow is closing event applicaion will close
+        /// The crash report window is closing: the application will close
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
-        public void vMainWindowClosing(Object sender, EventArgs args)
+        public void vCrashReportClosing(Object sender, EventArgs args)
         {
             // Cleared before the close event is raised, so listeners already see the console as no
             // longer invoked.
