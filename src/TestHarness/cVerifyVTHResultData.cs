@@ -1,5 +1,6 @@
 namespace VirtualPerformer.TestHarness
 {
+    using nsVirtualApiPerformer;
     using VirtualUserControlLib.Common;
     using System.Windows.Media;
 
@@ -127,59 +128,59 @@ namespace VirtualPerformer.TestHarness
 
             // All ranges are inclusive at both ends and do not overlap, so the order of the checks
             // does not change the result. For example, 95 to 126 covers 32 IDs.
-            if (95 <= nControlID
-                && 126 >= nControlID)
+            if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_FIRST <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_SOLO_GROUP >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_ON_SWITCH;
             }
-            else if (127 <= nControlID
-                && 158 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SEL_1 <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SEL_SOLO_GROUP >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_SEL_SWITCH;
             }
-            else if (159 <= nControlID
-                && 188 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SOLO_1 <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SOLO_SOLO_GROUP >= nControlID)
             {
                 // 159 to 188 covers 30 IDs, two fewer than the ON and SEL ranges.
                 eRet = EControlSection.E_CONTROL_SOLO_SWITCH;
             }
-            else if (230 <= nControlID
-                && 237 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_FAT_48V <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_FAT_OUT_MONO >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_FAT_SWITCH;
             }
-            else if (189 <= nControlID
-                && 194 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_FADERS_1_4 <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_FADERS_MIX_MATRIX >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_LAYER_SWITCH;
             }
-            else if (245 == nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ALT_FUNCTION == nControlID)
             {
                 eRet = EControlSection.E_CONTROL_ALT_SWITCH;
             }
-            else if (246 == nControlID
-                || 247 == nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_CLEAR_SOLO == nControlID
+                || (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_CLEAR == nControlID)
             {
                 eRet = EControlSection.E_CONTROL_CLEAR_SWITCH;
             }
-            else if (196 <= nControlID
-                && 200 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_VCA_SETUP <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_MUTE_04 >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_MUTE_SWITCH;
             }
-            else if (208 <= nControlID
-                && 225 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_FOLLOW_BUS_01 <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_FOLLOW_MTX_04 >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_FOLLOW_SWITCH;
             }
-            else if (205 <= nControlID
-                && 207 >= nControlID)
+            else if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_GLOBAL_GAINS <= nControlID
+                && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_GLOBAL_PANS >= nControlID)
             {
                 eRet = EControlSection.E_CONTROL_GLOBAL_SWITCH;
             }
-            else if ((238 <= nControlID
-                        && 244 >= nControlID)
-                        || 252 == nControlID)
+            else if (((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_DISPLAY_MENU <= nControlID
+                        && (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_RECALL >= nControlID)
+                        || (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_LEXICON_ON == nControlID)
             {
                 eRet = EControlSection.E_CONTROL_TOUCH_SCREEN_SWITCH;
             }
@@ -197,10 +198,10 @@ namespace VirtualPerformer.TestHarness
             bool bRetVal = false;
             // 125 and 126 (LR and MONO ON) and 157 and 158 (LR and MONO SEL) are also the last two
             // IDs of the ON and SEL switch ranges, so GetSwitchSection reports them as ON or SEL switches.
-            if (125 == nControlID
-                || 126 == nControlID
-                || 157 == nControlID
-                || 158 == nControlID)
+            if ((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_LR == nControlID
+                || (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_MONO == nControlID
+                || (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SEL_LR == nControlID
+                || (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SEL_MONO == nControlID)
             {
                 bRetVal = true;
             }

@@ -1,3 +1,4 @@
+using nsVirtualApiPerformer;
 using VirtualUserControlLib.Common;
 using VirtualUserControlLib.ViewModels;
 
@@ -9,7 +10,7 @@ namespace VirtualPerformer.ViewModels
     /// </summary>
     internal class CControlFaderViewModel
     {
-        private const int m_nNO_CONTROL_ID = 65535;
+        private const int m_nNO_CONTROL_ID = (int)EPerformerControlID.E_PERFORMER_CONTROL_INVALID;
 
         public CControlFaderViewModel()
         {

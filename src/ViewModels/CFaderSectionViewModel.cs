@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using VCommonConsoleLib.Common;
+using nsVirtualApiPerformer;
 using VirtualPerformer.Event_Handlers;
 using System.Windows.Media;
 using VirtualPerformer.Common;
@@ -47,7 +48,7 @@ namespace VirtualPerformer.ViewModels
 
             // The two key ranges stay apart only while LayerFaderCount is 30 or less. A key found
             // in both maps is treated as a display colour, because that map is checked first.
-            Int32 nDispKeyVal = 291;
+            Int32 nDispKeyVal = (Int32)EPerformerResponseID.E_PERFORMER_RESPONSE_LED_CHANNEL_COLOR_BAR_LCD_1;
             Int32 nMeterKeyVal = 321;
             for (int nLoopCnt = 0; nLoopCnt < CVirtualConsoleInterface.LayerFaderCount; nLoopCnt++)
             {
@@ -138,7 +139,10 @@ namespace VirtualPerformer.ViewModels
                 Color color = (nLoopCnt % 2 == 0 ? colorEvenStrip : colorOddStrip);
                 CFaderStripViewModel cStripObj = new CFaderStripViewModel(
                                                     "FaderStrip" + (nLoopCnt + 1),
-                                                    63 + nLoopCnt, 95 + nLoopCnt, 127 + nLoopCnt, 159 + nLoopCnt,
+                                                    (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_FADER_FIRST + nLoopCnt,
+                                                    (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_ON_FIRST + nLoopCnt,
+                                                    (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SEL_FIRST + nLoopCnt,
+                                                    (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_SOLO_FIRST + nLoopCnt,
                                                     nLoopCnt, (nLoopCnt + 1),
                                                     ControlColorProperty.m_stfad_style,
                                                     ControlColorProperty.m_dbfad_OFF,

@@ -1827,7 +1827,7 @@ namespace VirtualPerformer.ViewModels
             // response id. FADER_1_GLOW gives 63, and the id three past it gives 66. This only
             // holds while the fader glow responses stay contiguous in EPerformerResponseID, with
             // FADER_1_GLOW first.
-            Int32 nIndex = 63 + 
+            Int32 nIndex = (Int32)EPerformerControlID.E_PERFORMER_CONTROL_ID_FADER_FIRST + 
                                 (nResponseID - 
                                 (Int32)EPerformerResponseID.E_PERFORMER_RESPONSE_FADER_1_GLOW);
 
@@ -1848,7 +1848,7 @@ namespace VirtualPerformer.ViewModels
                 // This uses the same base of 63 as vUpdateFaderElement.
                 // E_PERFORMER_RESPONSE_LED_ENCODER_1_CENTER gives 63, and the next centre LED id
                 // gives 64.
-                Int32 nIndex = 63 + ((Int32)eResponseId - (Int32)EPerformerResponseID.E_PERFORMER_RESPONSE_LED_ENCODER_1_CENTER);
+                Int32 nIndex = (Int32)EPerformerControlID.E_PERFORMER_CONTROL_ID_FADER_FIRST + ((Int32)eResponseId - (Int32)EPerformerResponseID.E_PERFORMER_RESPONSE_LED_ENCODER_1_CENTER);
                 m_cFaderSection.vUpdateEncoderCentreLED(nIndex, nData);
             }
             else if ((EPerformerResponseID.E_PERFORMER_RESPONSE_LED_CHANNEL_COLOR_BAR_LCD_1 <= eResponseId) &&

@@ -12,6 +12,7 @@ using VCommonConsoleLib.Interfaces;
 using System.Windows.Forms.Integration;
 using VirtualPerformer.TestHarness;
 using System.Collections.Generic;
+using nsVirtualApiPerformer;
 
 namespace VirtualPerformer.ViewModels
 {
@@ -219,7 +220,7 @@ namespace VirtualPerformer.ViewModels
             // Each wheel event sends exactly one step on control 62, whatever the size of e.Delta.
             // The direction comes from IsNavPressedUP, not from the wheel: true gives +1,
             // otherwise -1.
-            vSendHardwareEvent(62, (m_cTouchWindow.IsNavPressedUP) ? 1 : -1);
+            vSendHardwareEvent((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_ENCODER_DISPLAY, (m_cTouchWindow.IsNavPressedUP) ? 1 : -1);
         }
 
         /// <summary>
@@ -350,7 +351,7 @@ namespace VirtualPerformer.ViewModels
                 // it sends just a press (1) on 240, with no release.
                 if (((CRotaryAdjusterViewModel)sender).IsTouchScreenAdjuster)
                 {
-                    vSendHardwareEvent(240, 1);
+                    vSendHardwareEvent((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_DISPLAY_ENCODER, 1);
                 }
             }
             catch (Exception eHandle)
@@ -372,7 +373,7 @@ namespace VirtualPerformer.ViewModels
                 {
                     // The touch-screen adjuster reports down/up on the fixed control 240 rather
                     // than on its own tag. Down sends 1 and up sends 0.
-                    vSendHardwareEvent(240, ((CRotaryAdjusterViewModel)sender).IsMousedown ? 1 : 0);
+                    vSendHardwareEvent((int)EPerformerControlID.E_PERFORMER_CONTROL_ID_SWITCH_DISPLAY_ENCODER, ((CRotaryAdjusterViewModel)sender).IsMousedown ? 1 : 0);
                 }
                 else
                 {
@@ -447,7 +448,7 @@ namespace VirtualPerformer.ViewModels
                         // A knob tagged 62, the same control the mouse wheel drives, sends its
                         // arrow steps to 253 instead. Any other knob tag receives the step
                         // directly.
-                        if (cTouchScreenViewModel.RotaryKnob.RotaryAdjusterTag == 62)
+                        if (cTouchScreenViewModel.RotaryKnob.RotaryAdjusterTag == (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_ENCODER_DISPLAY)
                         {
                             vSendHardwareEvent(253, -1);
                         }
@@ -459,7 +460,7 @@ namespace VirtualPerformer.ViewModels
                         cTouchScreenViewModel.TouchScreenWFH.Focus();
                         break;
                     case Key.Up:
-                        if (cTouchScreenViewModel.RotaryKnob.RotaryAdjusterTag == 62)
+                        if (cTouchScreenViewModel.RotaryKnob.RotaryAdjusterTag == (int)EPerformerControlID.E_PERFORMER_CONTROL_ID_ENCODER_DISPLAY)
                         {
                             vSendHardwareEvent(253, 1);
                         }

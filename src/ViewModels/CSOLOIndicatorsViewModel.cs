@@ -19,9 +19,9 @@ namespace VirtualPerformer.ViewModels
         public CSOLOIndicatorsViewModel()
         {
             // All three get tag 65535, so a lookup by tag cannot tell them apart.
-            m_cSIPIndicator = new CButtonViewModel(eButtonColor.Color_DarkOrange, eButtonColor.Color_OFF, string.Empty, 65535);
-            m_cAFLIndicator = new CButtonViewModel(eButtonColor.Color_Orange, eButtonColor.Color_OFF,string.Empty, 65535);
-            m_cPFLIndicator = new CButtonViewModel(eButtonColor.Color_Red, eButtonColor.Color_OFF, string.Empty, 65535);
+            m_cSIPIndicator = new CButtonViewModel(eButtonColor.Color_DarkOrange, eButtonColor.Color_OFF, string.Empty, (int)EPerformerControlID.E_PERFORMER_CONTROL_INVALID);
+            m_cAFLIndicator = new CButtonViewModel(eButtonColor.Color_Orange, eButtonColor.Color_OFF,string.Empty, (int)EPerformerControlID.E_PERFORMER_CONTROL_INVALID);
+            m_cPFLIndicator = new CButtonViewModel(eButtonColor.Color_Red, eButtonColor.Color_OFF, string.Empty, (int)EPerformerControlID.E_PERFORMER_CONTROL_INVALID);
         }
 
         public void vUpdateScreenIndicators(EPerformerResponseID eResponseID, int nColorIndex)
