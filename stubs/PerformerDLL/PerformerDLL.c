@@ -26,7 +26,7 @@
 #define CALLCONV
 #endif
 
-/* Callback types (src/Models/CPerformerNativeMethods.cs, stubs/VCommonConsoleLib/PerformerApi.cs); all return void. */
+/* Callback types (src/Models/CPerformerNativeMethods.cs, stubs/VCommonConsoleLib/Interfaces.cs); all return void. */
 typedef void (CALLCONV *CallbackFnLong)(int nResponseID, unsigned int ulData);
 typedef void (CALLCONV *CallbackFnString)(int nResponseID, const char *strData);
 typedef void (CALLCONV *CallbackFnByte)(int nResponseID, unsigned char byData);

@@ -81,9 +81,9 @@ namespace VirtualUserControlLib.Common
         #region Style and images
         /// <summary>Style of the fader slider.</summary>
         public static Style m_stfad_style;
-        /// <summary>Image of a lit indicator.</summary>
+        /// <summary>Picture of the fader meters, lit.</summary>
         public static Uri m_uriLight;
-        /// <summary>Image of an unlit indicator.</summary>
+        /// <summary>Picture of the fader meters, dark.</summary>
         public static Uri m_uriDark;
         /// <summary>Image of the fader cap.</summary>
         public static BitmapImage m_imgFaderCap;
